@@ -1,0 +1,21 @@
+using Assets.Game.Scripts.Model.Proxy;
+using PureMVC.Interfaces;
+using PureMVC.Patterns;
+
+/// <summary>
+/// Sets the music volume. Body must be a float; nothing happens when no sound proxy is registered.
+/// </summary>
+public class Request_ChangeMusicVal_Command : MonoCommand
+{
+    public new const string NAME = "Request_ChangeMusicVal";
+
+    public override void Execute(INotification notification)
+    {
+        base.Execute(notification);
+        float musicValue = (float)notification.Body;
+        SoundProxy soundProxy = Facade.RetrieveProxy(typeof(SoundProxy).Name) as SoundProxy;
+        if (soundProxy == null)
+            return;
+        soundProxy.MusicVolume = musicValue;
+    }
+}

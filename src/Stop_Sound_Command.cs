@@ -1,0 +1,26 @@
+using PureMVC.Interfaces;
+
+public class Stop_Sound_Command : MonoCommand
+{
+    public new const string NAME = EventsEnum.Stop_Sound;
+
+    public override void Execute(INotification notification)
+    {
+        base.Execute(notification);
+
+        Stop_Sound_Arg arg = notification.Body as Stop_Sound_Arg;
+        if (arg == null)
+        {
+            return;
+        }
+        
+        if (arg.StopMusic == true)
+        {
+            SingletonMono<SoundManagerSingle>.Instance.StopMusic();
+        }
+        else if (arg.StopAudio == true)
+        {
+            SingletonMono<SoundManagerSingle>.Instance.StopMusic();
+        }
+    }
+}
