@@ -1,6 +1,5 @@
 using Assets.Game.Scripts.Arg;
 using Assets.Game.Scripts.Enum;
-using Assets.Tool.Sound;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

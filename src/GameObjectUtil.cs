@@ -20,4 +20,25 @@ public static class GameObjectUtil
         }
         return t;
     }
+
+    /// <summary>
+    /// 深度查找子物体(包括未激活的)，返回第一个同名的Transform，没有则返回null
+    /// </summary>
+    /// <param name="obj"></param>
+    /// <param name="name"></param>
+    /// <returns></returns>
+    public static Transform DeepFindChildTransformByName(GameObject obj, string name)
+    {
+        // GetComponentsInChildren lists the object itself first, then its descendants in hierarchy
+        // order.
+        Transform[] children = obj.GetComponentsInChildren<Transform>(true);
+        foreach (Transform child in children)
+        {
+            if (child != obj.transform && child.name == name)
+            {
+                return child;
+            }
+        }
+        return null;
+    }
 }

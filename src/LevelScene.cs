@@ -1,10 +1,8 @@
 using Assets.Game.Scripts.Unity;
 using System;
-using Assets.Frame.AssetBundle;
 using Assets.Frame.UIPool;
 using Assets.Game.Scripts.Arg;
 using Assets.GameDir.Scripts.Model.VO;
-using Assets.Tool.Other;
 using DG.Tweening;
 using PureMVC.Interfaces;
 using UnityEngine;

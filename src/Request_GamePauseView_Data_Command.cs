@@ -5,14 +5,14 @@ using PureMVC.Interfaces;
 public class Request_GamePauseView_Data_Command : MonoCommand, ICommand
 {
     /// <summary>
-    /// Registered under "GamePause"; it forwards the data as "Request_GamePauseView_Data".
+    /// Answers the pause view's request with its data.
     /// </summary>
-    public new const string NAME = "GamePause";
+    public new const string NAME = "Request_GamePauseView_Data";
 
     public override void Execute(INotification notification)
     {
         base.Execute(notification);
         var newData = new GamePauseView_Data();
-        SendNotification("Request_GamePauseView_Data", newData);
+        SendNotification("Response_GamePauseView_Data", newData);
     }
 }

@@ -20,6 +20,8 @@ public class Request_InitDBData_Command : MonoCommand, ICommand
         SingletonMono<SqlSingle>.Instance.DB.CreateTable<UserDB>();
         SingletonMono<SqlSingle>.Instance.DB.CreateTable<SoundDB>();
         SingletonMono<SqlSingle>.Instance.DB.CreateTable<ControllerDB>();
+        SingletonMono<SqlSingle>.Instance.DB.CreateTable<GradeTypeDB>();
+        SingletonMono<SqlSingle>.Instance.DB.CreateTable<ModeTypeDB>();
 
         // Seed cars; only the first one starts as owned so the player always has a car to drive.
         var tmp = new List<CarDB>();

@@ -1,5 +1,4 @@
 using Assets.Game.Scripts.Arg;
-using Assets.Game.Scripts.Model.DB;
 using Assets.Game.Scripts.Model.Proxy;
 using PureMVC.Interfaces;
 

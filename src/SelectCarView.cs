@@ -1,8 +1,5 @@
-using Assets.Frame.AssetBundle;
 using Assets.Frame.UIPool;
-using Assets.Frame.Util;
 using Assets.GameDir.Scripts.Model.VO;
-using Assets.Tool.UI;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

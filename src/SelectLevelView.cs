@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Frame.AssetBundle;
 using Assets.Frame.UIPool;
-using Assets.Frame.Util;
 using Assets.GameDir.Scripts.Model.VO;
-using Assets.Tool.UI;
 
 /// <summary>
 /// Panel listing level entries; the content parent is the first ContentSizeFitter below this view.

@@ -1,4 +1,4 @@
-public class TipView : ViewMono
+public partial class TipView : ViewMono
 {
     protected override string AnimType
     {

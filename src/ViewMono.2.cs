@@ -11,16 +11,12 @@ using UnityEngine.Events;
 /// btn, img, txt, sld, tog, drp), keyed by GameObject name. Control events are passed to the public
 /// actions along with that name.
 /// </summary>
-public abstract class ViewMono : ViewBaseMono {
+public abstract partial class ViewMono : ViewBaseMono {
 
     protected ViewMono() : base() {
     }
 
     #region Default variable
-    public System.Action<string> OnButtonAction;
-    public System.Action<string, float> OnSliderAction;
-    public System.Action<string, bool> OnToggleAction;
-    public System.Action<string, int, string> OnDropDownAction;
     protected Dictionary<string, Transform> ObjectDict = new Dictionary<string, Transform>();
     protected Dictionary<string, Button> ButtonDict = new Dictionary<string, Button>();
     protected Dictionary<string, Image> ImageDict = new Dictionary<string, Image>();
@@ -227,13 +223,6 @@ public abstract class ViewMono : ViewBaseMono {
         }
     }
 
-    protected virtual void SetImageState(string key, bool flag) {
-        if (ImageDict.ContainsKey(key)) {
-            Image item = ImageDict[key];
-            item.gameObject.SetActive(flag);
-        }
-    }
-
     protected virtual void SetImageFillAmount(string key, float val) {
         if (ImageDict.ContainsKey(key)) {
             Image item = ImageDict[key];
@@ -247,13 +236,6 @@ public abstract class ViewMono : ViewBaseMono {
             return item;
         }
         return null;
-    }
-
-    protected virtual void UpdateImage(string key, Sprite spr) {
-        if (ImageDict.ContainsKey(key)) {
-            Image item = ImageDict[key];
-            item.overrideSprite = spr;
-        }
     }
 
     //Text
@@ -284,14 +266,6 @@ public abstract class ViewMono : ViewBaseMono {
         if (TextDict.ContainsKey(key)) {
             // Null is shown as an empty string; any other value uses ToString.
             TextDict[key].text = val == null ? string.Empty : val.ToString();
-        }
-    }
-
-
-    protected virtual void SetTextState(string key, bool flag) {
-        if (TextDict.ContainsKey(key)) {
-            Text item = TextDict[key];
-            item.gameObject.SetActive(flag);
         }
     }
 

@@ -1,4 +1,3 @@
-using Assets.Tools.Scripts;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -10,7 +9,7 @@ using UnityEngine.UI;
 /// 挂载在View上，用于将面板(Button、Toggle等)的回调进行中转。
 /// 需要持有回调的UIBase继承此类。
 /// </summary>
-public abstract class ViewMono : ViewBaseMono
+public abstract partial class ViewMono : ViewBaseMono
 {
     ///Button委托池
     private Dictionary<string, Button> buttonPool;

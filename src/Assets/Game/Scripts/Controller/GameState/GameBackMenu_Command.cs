@@ -13,6 +13,9 @@ namespace Assets.Game.Scripts.Controller.GameState
             base.Execute(notification);
             // Restores normal time, which the crash screen may have set to 0.
             Time.timeScale = 1;
+            // Stops the round's watchers, which run on the GameStart singleton and would go on in
+            // the menu.
+            SingletonMono<GameStart>.Instance.StopAllCoroutines();
             SendNotification("LoadScene", new SceneArg("MainScene"));
         }
     }

@@ -54,12 +54,13 @@ namespace Assets.Game.Scripts.Controller.GameState
         private void StartTask()
         {
             var cp = GetProxy<LevelProxy>();
-            // The coroutines run on the GameStart singleton so they outlive the scene load; each
-            // one ends only after sending GameOver.
+            // The coroutines run on the GameStart singleton so they outlive the scene load; the
+            // watchers end after sending GameOver, and GameOver stops the rewind log with them.
             SingletonMono<GameStart>.Instance.StartCoroutine(ParkingHand(cp));
             SingletonMono<GameStart>.Instance.StartCoroutine(WheelRoadHand(cp));
             SingletonMono<GameStart>.Instance.StartCoroutine(CarWaterHand(cp));
             SingletonMono<GameStart>.Instance.StartCoroutine(TimeCountHand(cp));
+            SingletonMono<GameStart>.Instance.StartCoroutine(TimeBackLog());
         }
 
         /// <summary>

@@ -5,7 +5,8 @@ using PureMVC.Interfaces;
 namespace Assets.Game.Scripts.Controller.GameState
 {
     /// <summary>
-    /// Runs only the base command; a barrier crash changes no game state here.
+    /// Each barrier hit uses up one of the allowed collisions; when none are left the crash view
+    /// opens.
     /// </summary>
     public class Request_CrashBarrier_Command : MonoCommand
     {
@@ -14,6 +15,10 @@ namespace Assets.Game.Scripts.Controller.GameState
         public override void Execute(INotification notification)
         {
             base.Execute(notification);
+            LevelProxy levelProxy = GetProxy<LevelProxy>();
+            levelProxy.CanCollisionNum--;
+            if (levelProxy.CanCollisionNum <= 0)
+                SendNotification("ShowView", "Crash");
         }
     }
 }

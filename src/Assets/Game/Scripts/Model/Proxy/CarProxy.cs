@@ -1,7 +1,6 @@
 using Assets.GameDir.Scripts.Model.VO;
 using Assets.Game.Scripts.Model.Proxy;
 using System;
-using EasyTool;
 using SimpleSQL;
 using System.Linq;
 

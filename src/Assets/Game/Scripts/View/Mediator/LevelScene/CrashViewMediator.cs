@@ -1,6 +1,5 @@
 using Assets.Game.Scripts.Arg;
 using Assets.Game.Scripts.View.Components.LevelScene;
-using Assets.Tool.Sound;
 using System.Collections.Generic;
 
 namespace Assets.Game.Scripts.View.Mediator.LevelScene {

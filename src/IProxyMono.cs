@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the proxies written with Mono data.
+/// </summary>
+public interface IProxyMono
+{
+}

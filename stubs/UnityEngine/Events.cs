@@ -1,0 +1,46 @@
+// Stands in for Unity's engine: UnityEngine.Events (UnityAction delegates and UnityEvent with
+// runtime listeners, called in the order they were added).
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public abstract class UnityEventBase
+    {
+        public abstract void RemoveAllListeners();
+    }
+
+    public class UnityEvent : UnityEventBase
+    {
+        readonly List<UnityAction> m_Calls = new List<UnityAction>();
+
+        public void AddListener(UnityAction call) { m_Calls.Add(call); }
+
+        public void RemoveListener(UnityAction call) { m_Calls.Remove(call); }
+
+        public override void RemoveAllListeners() { m_Calls.Clear(); }
+
+        public void Invoke()
+        {
+            foreach (UnityAction call in m_Calls.ToArray()) call();
+        }
+    }
+
+    public class UnityEvent<T0> : UnityEventBase
+    {
+        readonly List<UnityAction<T0>> m_Calls = new List<UnityAction<T0>>();
+
+        public void AddListener(UnityAction<T0> call) { m_Calls.Add(call); }
+
+        public void RemoveListener(UnityAction<T0> call) { m_Calls.Remove(call); }
+
+        public override void RemoveAllListeners() { m_Calls.Clear(); }
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (UnityAction<T0> call in m_Calls.ToArray()) call(arg0);
+        }
+    }
+}
