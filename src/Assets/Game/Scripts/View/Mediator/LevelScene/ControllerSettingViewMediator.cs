@@ -13,8 +13,8 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene {
 	public class ControllerSettingViewMediator : MediatorMono<ControllerSettingView> {
 		public const string NAME = "ControllerSetting";
 		/// <summary>
-		/// Filling the dropdown raises one change event; this flag drops that first one so opening
-		/// the panel does not send a type change.
+		/// Showing the saved type raises a change event unless the dropdown already shows it; this
+		/// flag drops that one so opening the panel does not send a type change.
 		/// </summary>
 		private bool FirstControllerChange = true;
 		private List<string> controllerList;
@@ -98,6 +98,7 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene {
 			// A stored type name that is not in the enum gives index -1.
 			var index = controllerList.IndexOf (ControllerSettingViewData.ControllerDb.ControllerType);
 			View.ControllerType = index;
+			FirstControllerChange = false;
 			View.ArrowScale = ControllerSettingViewData.ControllerDb.ArrowSensibility;
 			View.GravityResponseScale = ControllerSettingViewData.ControllerDb.GravitySensibility;
 			View.KeyboardScale = ControllerSettingViewData.ControllerDb.KeyboardSensibility;

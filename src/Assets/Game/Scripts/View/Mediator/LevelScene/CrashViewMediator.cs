@@ -11,8 +11,9 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene {
 
 		public CrashViewMediator () : base (NAME) {}
 
-		protected override void InitMediator () {
-			base.InitMediator ();
+		public override void ShowView () {
+			base.ShowView ();
+			// Asked on every show, so time freezes on each crash of a round, not only the first.
 			SendNotification ("Request_CrashView_Data");
 		}
 
