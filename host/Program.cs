@@ -128,11 +128,14 @@ public static class Program
         }
     }
 
-    /// <summary>The n-th active object of that name, in hierarchy order; "A/B" matches the end of its path.</summary>
+    /// <summary>
+    /// The n-th active object of that name (a copy's "(Clone)" may be left off), in hierarchy
+    /// order; "A/B" matches the end of its path.
+    /// </summary>
     static GameObject Find(string name, int n = 1, bool includeInactive = false)
     {
         GameObject go = EngineLoop.AllSceneObjects()
-            .Where(g => (includeInactive || g.activeInHierarchy) && (g.name == name || (name.Contains("/") && PathOf(g).EndsWith("/" + name))))
+            .Where(g => (includeInactive || g.activeInHierarchy) && (g.name == name || g.name == name + "(Clone)" || (name.Contains("/") && PathOf(g).EndsWith("/" + name))))
             .OrderBy(g => g.activeInHierarchy ? 0 : 1)
             .Skip(n - 1).FirstOrDefault();
         if (go == null) Console.WriteLine("no " + name);
