@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 /// <summary>
 /// Runs the built host as a player would: its own process, a --data folder and a command script.
@@ -47,4 +48,8 @@ public static class HostRun
         int j = output.IndexOf("\n> ", i - 1, StringComparison.Ordinal);
         return j < 0 ? output.Substring(i) : output.Substring(i, j + 1 - i);
     }
+
+    /// <summary>What each `screen` printed, in order.</summary>
+    public static string[] Screens(string output) =>
+        output.Split("> screen\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
 }

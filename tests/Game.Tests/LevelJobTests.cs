@@ -20,16 +20,13 @@ public class LevelJobTests
         return HostRun.After(output, command, Math.Max(i, 0));
     }
 
-    /// <summary>What each `screen` printed, in order.</summary>
-    static string[] Screens(string output) =>
-        output.Split("> screen\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
 
     [Fact]
     public void EnteringALevelShowsItsInfoCountdownAndSavedControls()
     {
         string output = HostRun.Run("click btnPlay\nclick btnNext\nclick btnSet\nclick togSteering\n"
             + "click NormalSettingView(Clone)/btnClose\nclick UILevel(Clone)\nwait 3\nscreen\nclick btnOK\nwait 2\nscreen\nquit\n");
-        string[] s = Screens(output);
+        string[] s = HostRun.Screens(output);
         Assert.Contains("Stop MenuBGM", HostRun.After(output, "wait 3"));
         Assert.Contains("text txtLevelInfo: This Is Level 1", s[0]);
         Assert.Contains("text txtTimeCount: TimeCount:30", s[0]);
@@ -62,7 +59,7 @@ public class LevelJobTests
         Assert.Contains("brakeTorque = 1400", rear);
         Assert.Contains("steerAngle = -21.5", HostRun.After(o, "inspect ColliderFL"));
         // Reverse: the mark shows and throttle pulls backwards; the camera stepped on.
-        string[] s = Screens(o);
+        string[] s = HostRun.Screens(o);
         Assert.Contains("[btnReversing]", s[0]);
         Assert.Contains("motorTorque = -700", After(o, "inspect ColliderRR", 3));
         // Steering wheel: its input steers, arrows hidden; reverse off again, pedal at 0.25.
@@ -84,7 +81,7 @@ public class LevelJobTests
     public void CountdownLosesWithItsRewardAndAPointAddsThirtySeconds()
     {
         string o = Play("enter Point\nexit Point\nenter Point\nwait 1\nscreen\nwait 30\nscreen\nwait 30\nscreen\nclick btnExit\nwait 1\nscreen\n");
-        string[] s = Screens(o);
+        string[] s = HostRun.Screens(o);
         // A point counts once, however often the car enters it.
         Assert.Contains("text txtTimeCount: TimeCount:59", s[0]);
         Assert.Contains("StateView", s[1]);
@@ -100,7 +97,7 @@ public class LevelJobTests
     {
         string o = Play("enter Parking\nwait 1\nscreen\nexit Parking\nwait 4.5\nscreen\nenter Parking\nwait 3.5\nscreen\nwait 1\nscreen\n"
             + "click btnRestart\nwait 3\nscreen\nenter Parking\nwait 5\nclick btnExit\nwait 1\nscreen\nclick btnNext\nscreen\n");
-        string[] s = Screens(o);
+        string[] s = HostRun.Screens(o);
         Assert.Contains("image imgParkingTimeCount", s[0]);
         Assert.DoesNotContain("imgParkingTimeCount", s[1]);
         Assert.DoesNotContain("GameWinView", s[1]);
@@ -124,7 +121,7 @@ public class LevelJobTests
         string o = Play("enter Parking\nwait 5\nclick btnNext\nwait 3\nscreen\n"
             + "enter Water\nwait 2.5\nexit Water\nwait 1\nenter Water\nwait 3.5\nscreen\nwait 1\nscreen\n"
             + "click btnRestart\nwait 3\nscreen\nlift\nwait 9\nscreen\nwait 6\nscreen\n");
-        string[] s = Screens(o);
+        string[] s = HostRun.Screens(o);
         Assert.Contains("text txtLevelInfo: This Is Level 2", s[0]);
         // Leaving the water restarted its count: 3.5 s after going back in the round goes on.
         Assert.DoesNotContain("GameLoseView", s[1]);
@@ -145,7 +142,7 @@ public class LevelJobTests
             + "click btnSound\nset togAudio off\nset sldAudio 0.75\nset sldMusic 0.3\nclick SoundSettingView(Clone)/btnClose\n"
             + "click btnResume\nwait 1\nscreen\nclick btnPause\nclick btnRestart\nwait 3\nclick btnPause\nclick btnSetting\nclick btnSound\nscreen\n"
             + "click btnExit\nwait 1\nscreen\n");
-        string[] s = Screens(o);
+        string[] s = HostRun.Screens(o);
         Assert.Contains("TimeCount:30", s[0]);
         Assert.Contains("GamePauseView(Clone)", s[1]);
         Assert.Contains("TimeCount:30", s[1]);

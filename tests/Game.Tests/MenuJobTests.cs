@@ -7,11 +7,6 @@ using Xunit;
 /// </summary>
 public class MenuJobTests
 {
-    /// <summary>What each `screen` of the run printed, in order.</summary>
-    static string[] Screens(string output)
-    {
-        return output.Split("> screen\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
-    }
 
     static string Repeat(string line, int times)
     {
@@ -44,7 +39,7 @@ public class MenuJobTests
         Assert.Contains("OpenURL market://details?id=com.Company.ProductName", HostRun.After(run, "click btnAttention"));
         Assert.Contains("OpenURL market://details?id=com.bus.driving.selbetia", HostRun.After(run, "click btnShare1"));
         Assert.Contains("OpenURL market://details?id=com.modern.truck.transport.selbetia", HostRun.After(run, "click btnShare2"));
-        string[] screens = Screens(run);
+        string[] screens = HostRun.Screens(run);
         Assert.Contains("NormalSettingView(Clone):", screens[0]);
         Assert.Contains("MoreGameView(Clone):", screens[1]);
         Assert.Contains("Ad: ExitGame", HostRun.After(run, "click btnExit"));
@@ -66,7 +61,7 @@ public class MenuJobTests
             + Repeat("click btnPreCar", 3) + "click btnBuy\nscreen\n"
             + Repeat("click btnGetFreeCoinByVideo", 90) + "click btnBuy\nscreen\n"
             + "click btnPreCar\nscreen\nclick btnBack\nscreen\n", data);
-        string[] screens = Screens(run);
+        string[] screens = HostRun.Screens(run);
         // The first car, owned: no lock, no way back, and Buy says so.
         Assert.DoesNotContain("MainView(Clone):", screens[0]);
         Assert.Contains("[btnPreCar x] [btnNextCar] [btnBuy] [btnNext]", screens[0]);
@@ -90,7 +85,7 @@ public class MenuJobTests
         Assert.DoesNotContain("SelectCarView(Clone):", screens[5]);
 
         // The purchase is saved: a second start shows the bought car owned.
-        string again = Screens(HostRun.Run("click btnPlay\nclick btnNextCar\nscreen\n", data))[0];
+        string again = HostRun.Screens(HostRun.Run("click btnPlay\nclick btnNextCar\nscreen\n", data))[0];
         Assert.Contains("text txtPlayerCoin: 50", again);
         Assert.DoesNotContain("imgLock", again);
         Assert.Contains("[btnNext]", again);
@@ -101,7 +96,7 @@ public class MenuJobTests
     {
         string run = HostRun.Run("click btnPlay\nclick btnNext\nscreen\nclick UILevel(Clone) 2\nscreen\n"
             + "click btnBack\nscreen\nclick btnNext\nclick UILevel(Clone) 1\nscreen\nwait 1.9\nscreen\nwait 0.2\nscreen\n");
-        string[] screens = Screens(run);
+        string[] screens = HostRun.Screens(run);
         Assert.Equal(33, Regex.Matches(screens[0], @"entry UILevel\(Clone\)").Count);
         Assert.Contains("entry UILevel(Clone): txtName: 1, imgSelect\n", screens[0]);
         Assert.Equal(32, Regex.Matches(screens[0], @"txtName: \d+, imgLock, txtNeedGold: 200\n").Count);
@@ -126,7 +121,7 @@ public class MenuJobTests
         string run = HostRun.Run("click btnGetFreeCoin\nscreen\nclick btnPlay\nclick btnGetFreeCoin\nscreen\n"
             + "click btnNext\nclick btnGetFreeCoin\nscreen\nclick btnBack\nclick btnBack\nscreen\n");
         Assert.Equal(3, Regex.Matches(run, "Ad: RewardVideo").Count);
-        string[] screens = Screens(run);
+        string[] screens = HostRun.Screens(run);
         Assert.Contains("MainView(Clone):\n  text txtPlayerCoin: 250", screens[0]);
         Assert.Contains("SelectCarView(Clone):\n  text txtPlayerCoin: 450", screens[1]);
         Assert.Contains("SelectLevelView(Clone):\n  text txtPlayerCoin: 650", screens[2]);
@@ -139,7 +134,7 @@ public class MenuJobTests
         string data = HostRun.NewDataDir();
         string run = HostRun.Run("click btnSet\nscreen\nset togMusic off\nset togTilt on\nscreen\n"
             + "set togButtons on\nset togSteering on\nset togSteering off\nclick btnClose\nscreen\nquit\n", data);
-        string[] screens = Screens(run);
+        string[] screens = HostRun.Screens(run);
         Assert.Contains("toggle togMusic: on\n  toggle togSteering: off\n  toggle togTilt: off\n  toggle togButtons: on x\n", screens[0]);
         Assert.Contains("Stop MenuBGM", HostRun.After(run, "set togMusic off"));
         Assert.Contains("toggle togMusic: off\n  toggle togSteering: off\n  toggle togTilt: on x\n  toggle togButtons: off\n", screens[1]);
@@ -149,6 +144,6 @@ public class MenuJobTests
         // A second start keeps the music off and the last control type chosen.
         string again = HostRun.Run("click btnSet\nscreen\n", data);
         Assert.DoesNotContain("Play MenuBGM", again);
-        Assert.Contains("toggle togMusic: off\n  toggle togSteering: on x\n  toggle togTilt: off\n  toggle togButtons: off\n", Screens(again)[0]);
+        Assert.Contains("toggle togMusic: off\n  toggle togSteering: on x\n  toggle togTilt: off\n  toggle togButtons: off\n", HostRun.Screens(again)[0]);
     }
 }
