@@ -106,6 +106,11 @@ public static class Program
             case "hit":
                 Touch(rest, "OnCollisionEnter", true);
                 break;
+            case "move":
+                GameObject player = Player();
+                if (player != null)
+                    player.transform.position = new Vector3(float.Parse(a[0], Inv), float.Parse(a[1], Inv), float.Parse(a[2], Inv));
+                break;
             case "lift":
                 EngineLoop.WheelsLifted = true;
                 break;
@@ -129,17 +134,23 @@ public static class Program
     }
 
     /// <summary>
-    /// The n-th active object of that name (a copy's "(Clone)" may be left off), in hierarchy
-    /// order; "A/B" matches the end of its path.
+    /// The n-th active object of that name (a copy's "(Clone)" may be left off, in a path too), in
+    /// hierarchy order; "A/B" matches the end of its path.
     /// </summary>
     static GameObject Find(string name, int n = 1, bool includeInactive = false)
     {
         GameObject go = EngineLoop.AllSceneObjects()
-            .Where(g => (includeInactive || g.activeInHierarchy) && (g.name == name || g.name == name + "(Clone)" || (name.Contains("/") && PathOf(g).EndsWith("/" + name))))
+            .Where(g => (includeInactive || g.activeInHierarchy) && Named(g, name))
             .OrderBy(g => g.activeInHierarchy ? 0 : 1)
             .Skip(n - 1).FirstOrDefault();
         if (go == null) Console.WriteLine("no " + name);
         return go;
+    }
+
+    static bool Named(GameObject g, string name)
+    {
+        string path = name.Contains("/") ? PathOf(g) : "/" + g.name;
+        return path.EndsWith("/" + name) || (path + "/").Replace("(Clone)/", "/").EndsWith("/" + name + "/");
     }
 
     static string PathOf(GameObject g)
@@ -230,12 +241,8 @@ public static class Program
     /// other side's collider (a Collision for hits).</summary>
     static void Touch(string name, string message, bool collision)
     {
-        GameObject car = GameObject.FindWithTag("Player");
-        if (car == null)
-        {
-            Console.WriteLine("no Player");
-            return;
-        }
+        GameObject car = Player();
+        if (car == null) return;
         GameObject target = Find(name);
         if (target == null) return;
         Collider carCollider = ColliderOf(car);
@@ -248,6 +255,14 @@ public static class Program
         target.SendMessage(message, collision ? (object)new Collision(carCollider) : carCollider, SendMessageOptions.DontRequireReceiver);
         if (targetCollider != null)
             carCollider.gameObject.SendMessage(message, collision ? (object)new Collision(targetCollider) : targetCollider, SendMessageOptions.DontRequireReceiver);
+    }
+
+    /// <summary>The player's car (tagged Player), or null with "no Player" printed.</summary>
+    static GameObject Player()
+    {
+        GameObject car = GameObject.FindWithTag("Player");
+        if (car == null) Console.WriteLine("no Player");
+        return car;
     }
 
     static Collider ColliderOf(GameObject go)

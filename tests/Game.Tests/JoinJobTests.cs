@@ -26,28 +26,32 @@ public class JoinJobTests
     [Fact]
     public void ThreeBarrierHitsOpenTheCrashViewWhoseReviveRewindsAndSkipLoses()
     {
-        string output = HostRun.Run(StartLevel1 + "hit Barrier\nhit Barrier\nscreen\nhit Barrier\nwait 1\nscreen\n"
-            + "click btnRevive\nscreen\nclick btnPre\nscreen\ninspect TITANIUM(Clone)\nset sldTime 0\nclick btnNext\nscreen\n"
-            + "click btnPlay\nwait 1.1\nscreen\n" + ThreeHits + "wait 1\nscreen\nclick btnRevive\nscreen\nclick btnEnd\nscreen\n"
+        string output = HostRun.Run(StartLevel1 + "move 5 0 0\nwait 1\nmove 9 0 0\nwait 1\nhit Barrier\nhit Barrier\nscreen\nhit Barrier\nwait 1\nscreen\n"
+            + "click btnRevive\nscreen\nclick btnPre\nscreen\nset sldTime 3\nclick btnNext\nscreen\ninspect TITANIUM\n"
+            + "click btnPlay\nwait 1.1\nscreen\ninspect TITANIUM\n" + ThreeHits + "wait 1\nscreen\nclick btnRevive\nscreen\nclick btnEnd\nscreen\n"
             + "click btnRestart\nwait 1\n" + ThreeHits + "click btnSkip\nscreen\nquit\n");
         int at = 0;
-        Assert.DoesNotContain("CrashView", Next(output, "screen", ref at));
+        string before = Next(output, "screen", ref at);
+        Assert.DoesNotContain("CrashView", before);
+        Assert.Contains("TimeCount:28", before);
         // The crash view opens on the third hit, and the countdown stands still under it.
         string crash = Next(output, "screen", ref at);
         Assert.Contains("CrashView(Clone):\n  buttons: [btnRevive] [btnSkip]", crash);
-        Assert.Contains("TimeCount:30", crash);
-        // Revive: the rewind slider stands on the last of the points logged every 0.3 s.
+        Assert.Contains("TimeCount:28", crash);
+        // Revive: the rewind slider stands on the last of the points logged every 0.3 s, three at
+        // the start, three at 5 0 0 and four at 9 0 0.
         string rewind = Next(output, "screen", ref at);
         Assert.DoesNotContain("CrashView", rewind);
-        Assert.Contains("GameTimeBackView(Clone):\n  slider sldTime: 2\n", rewind);
-        Assert.Contains("slider sldTime: 1\n", Next(output, "screen", ref at));
-        // The car stands at the picked point (no physics here, so every logged point is the start).
-        Assert.Contains("Transform.position = (0, 0, 0)", Next(output, "inspect TITANIUM(Clone)", ref at));
-        Assert.Contains("slider sldTime: 1\n", Next(output, "screen", ref at));
+        Assert.Contains("GameTimeBackView(Clone):\n  slider sldTime: 9\n", rewind);
+        Assert.Contains("slider sldTime: 8\n", Next(output, "screen", ref at));
+        // The slider, then Next, picks a point logged at 5 0 0: the car stands there, and stays on Play.
+        Assert.Contains("slider sldTime: 4\n", Next(output, "screen", ref at));
+        Assert.Contains("Transform.position = (5, 0, 0)", Next(output, "inspect TITANIUM", ref at));
         // Play: a fresh countdown, and three more hits to the next crash, which freezes time again.
         string play = Next(output, "screen", ref at);
         Assert.DoesNotContain("GameTimeBackView", play);
         Assert.Contains("TimeCount:30", play);
+        Assert.Contains("Transform.position = (5, 0, 0)", Next(output, "inspect TITANIUM", ref at));
         string again = Next(output, "screen", ref at);
         Assert.Contains("CrashView(Clone):", again);
         Assert.Contains("TimeCount:30", again);

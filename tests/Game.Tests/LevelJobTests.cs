@@ -44,9 +44,9 @@ public class LevelJobTests
             + "inspect LevelManager\ninspect ColliderRR\ninspect ColliderFL\nrelease btnBrake\nrelease btnLeftArrow\nrelease btnHandBrake\n"
             + "click btnCamera\nclick btnFrameReversing\npress btnThrottle\nwait 0.1\nscreen\ninspect ColliderRR\n"
             + "click btnPause\nclick btnSetting\nset drpController 0\nset sldKeyboard 0.25\nset sldGravityResponse 0.8\n"
-            + "click ControllerSettingView(Clone)/btnClose\nclick btnResume\nclick btnFrameReversing\nset imgSteeringWheel 0.5\n"
+            + "click ControllerSettingView/btnClose\nclick btnResume\nclick btnFrameReversing\nset imgSteeringWheel 0.5\n"
             + "press btnThrottle\nwait 0.1\nscreen\ninspect ColliderFL\n"
-            + "click btnPause\nclick btnSetting\nset drpController 1\nclick ControllerSettingView(Clone)/btnClose\nclick btnResume\n"
+            + "click btnPause\nclick btnSetting\nset drpController 1\nclick ControllerSettingView/btnClose\nclick btnResume\n"
             + "tilt -1\nwait 0.1\nscreen\ninspect ColliderFL\ninspect LevelManager\n");
         // Throttle with NOS: twice the half-sensitivity throttle, the full engine power.
         Assert.Contains("motorTorque = 1400", HostRun.After(o, "inspect ColliderRR"));
@@ -138,10 +138,10 @@ public class LevelJobTests
     {
         string o = Play("screen\nclick btnPause\nwait 2\nscreen\nset GamePauseView(Clone)/togMusic off\nclick togSteering\n"
             + "click GamePauseView(Clone)/btnClose\nwait 1.5\nscreen\nclick btnPause\nclick btnRestart\nwait 3\nclick btnPause\nscreen\n"
-            + "click btnSetting\nset drpController 1\nset sldArrow 0.9\nclick ControllerSettingView(Clone)/btnClose\n"
-            + "click btnSound\nset togAudio off\nset sldAudio 0.75\nset sldMusic 0.3\nclick SoundSettingView(Clone)/btnClose\n"
+            + "click btnSetting\nset drpController 1\nset sldArrow 0.9\nclick ControllerSettingView/btnClose\n"
+            + "click btnSound\nset togAudio off\nset sldAudio 0.75\nset sldMusic 0.3\nclick SoundSettingView/btnClose\n"
             + "click btnResume\nwait 1\nscreen\nclick btnPause\nclick btnRestart\nwait 3\nclick btnPause\nclick btnSetting\nclick btnSound\nscreen\n"
-            + "click btnExit\nwait 1\nscreen\n");
+            + "click btnExit\nwait 1\nscreen\nwait 31\nscreen\n");
         string[] s = HostRun.Screens(o);
         Assert.Contains("TimeCount:30", s[0]);
         Assert.Contains("GamePauseView(Clone)", s[1]);
@@ -152,17 +152,21 @@ public class LevelJobTests
         Assert.Contains("image imgSteeringWheel", s[2]);
         // After Restart the pause view shows the saved toggles.
         Assert.Contains("toggle togMusic: off\n  toggle togSteering: on x", s[3]);
-        // The saved wheel type was changed to tilt from the dropdown; Resume goes on.
+        // The saved wheel type was changed to tilt from the dropdown; the panels closed, Resume goes on.
         Assert.DoesNotContain("GamePauseView", s[4]);
+        Assert.DoesNotContain("SettingView", s[4]);
         Assert.DoesNotContain("imgSteeringWheel", s[4]);
         Assert.Contains("TimeCount:27", s[4]);
-        Assert.DoesNotContain("PlayOneShot", HostRun.After(o, "click SoundSettingView(Clone)/btnClose"));
+        Assert.DoesNotContain("PlayOneShot", HostRun.After(o, "click SoundSettingView/btnClose"));
         // After another Restart: the settings shown again; the effect volume's 0.05 change ignored.
         Assert.Contains("toggle togTilt: on x", s[5]);
         Assert.Contains("dropdown drpController: GravityResponse\n  slider sldArrow: 0.9", s[5]);
         Assert.Contains("toggle togAudio: off\n  slider sldAudio: 0.8\n  toggle togMusic: off\n  slider sldMusic: 0.3", s[5]);
         // Exit: the menu on car choice, its music kept off.
-        Assert.Contains("SelectCarView(Clone)", s[6]);
+        Assert.Contains("SelectCarView(Clone):\n  text txtPlayerCoin: 50", s[6]);
         Assert.DoesNotContain("Play MenuBGM", HostRun.After(o, "click btnExit"));
+        // The round's countdown ended with it: past 30 s no lose view opens and no coins are paid.
+        Assert.DoesNotContain("GameLoseView", s[7]);
+        Assert.Contains("text txtPlayerCoin: 50", s[7]);
     }
 }

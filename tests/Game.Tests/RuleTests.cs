@@ -103,23 +103,6 @@ public class RuleTests : IClassFixture<RuleWorld>
     }
 
     [Fact]
-    public void RewindKeepsEntriesUpToTheChosenOne()
-    {
-        var level = new LevelProxy();
-        level.InitGameState();
-        var car = new GameObject("Car").transform;
-        for (int i = 0; i < 5; i++)
-        {
-            car.position = new Vector3(i, 0, 0);
-            level.AddTimeBack(car);
-        }
-
-        Assert.Equal(2f, level.CacheTimeBackLog(2).Position.x);
-        level.SureSelTimeBackLog();
-        Assert.Equal(new[] { 0f, 1f, 2f }, level.TimeBackList.Select(t => t.Position.x));
-    }
-
-    [Fact]
     public void CarIndexFollowsTheTableOrderAndIsMinusOneForAnUnknownId()
     {
         var cars = new CarProxy();
