@@ -21,8 +21,8 @@ public class Singleton<T> where T : class, new()
 }
 
 /// <summary>
-/// Mono单例: Instance is the live T, else a new GameObject named after T with one. The instance is
-/// kept across scene loads.
+/// A MonoBehaviour singleton: Instance is the live T, else a new GameObject named after T with
+/// one. The instance is kept across scene loads.
 /// </summary>
 public abstract class SingletonMono<T> : MonoBehaviour where T : MonoBehaviour
 {

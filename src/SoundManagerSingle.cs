@@ -35,7 +35,7 @@ public class SoundManagerSingle : SingletonMono<SoundManagerSingle>
     }
 
     /// <summary>
-    /// 音乐开关: switching it off stops the music, switching it on again resumes the last tune.
+    /// The music switch: switching it off stops the music, switching it on again resumes the last tune.
     /// </summary>
     public bool MusicState
     {

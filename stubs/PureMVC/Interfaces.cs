@@ -8,7 +8,6 @@ namespace PureMVC.Interfaces
     {
         string Name { get; }
         object Body { get; set; }
-        string Type { get; set; }
     }
 
     public interface ICommand
@@ -43,6 +42,6 @@ namespace PureMVC.Interfaces
         void RegisterMediator(IMediator mediator);
         IMediator RetrieveMediator(string mediatorName);
         IMediator RemoveMediator(string mediatorName);
-        void SendNotification(string notificationName, object body = null, string type = null);
+        void SendNotification(string notificationName, object body = null);
     }
 }

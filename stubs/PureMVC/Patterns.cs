@@ -8,21 +8,14 @@ namespace PureMVC.Patterns
 {
     public class Notification : INotification
     {
-        public Notification(string name, object body = null, string type = null)
+        public Notification(string name, object body = null)
         {
             Name = name;
             Body = body;
-            Type = type;
         }
 
         public string Name { get; private set; }
         public object Body { get; set; }
-        public string Type { get; set; }
-
-        public override string ToString()
-        {
-            return "Notification " + Name + " (" + (Body ?? "null") + ", " + (Type ?? "null") + ")";
-        }
     }
 
     public class Notifier
@@ -32,9 +25,9 @@ namespace PureMVC.Patterns
             get { return PureMVC.Patterns.Facade.Instance; }
         }
 
-        public virtual void SendNotification(string notificationName, object body = null, string type = null)
+        public virtual void SendNotification(string notificationName, object body = null)
         {
-            Facade.SendNotification(notificationName, body, type);
+            Facade.SendNotification(notificationName, body);
         }
     }
 
@@ -46,33 +39,10 @@ namespace PureMVC.Patterns
     }
 
     /// <summary>
-    /// Runs its sub-commands, each a fresh instance, in the order they were added.
+    /// The game's code names only the type (it registers none).
     /// </summary>
-    public class MacroCommand : Notifier, ICommand
+    public class MacroCommand
     {
-        private readonly List<Type> subCommands = new List<Type>();
-
-        public MacroCommand()
-        {
-            InitializeMacroCommand();
-        }
-
-        protected virtual void InitializeMacroCommand()
-        {
-        }
-
-        protected void AddSubCommand(Type commandType)
-        {
-            subCommands.Add(commandType);
-        }
-
-        public void Execute(INotification notification)
-        {
-            foreach (var type in subCommands)
-            {
-                ((ICommand)Activator.CreateInstance(type)).Execute(notification);
-            }
-        }
     }
 
     public class Proxy : Notifier, IProxy
@@ -228,11 +198,11 @@ namespace PureMVC.Patterns
             return mediator;
         }
 
-        public virtual void SendNotification(string notificationName, object body = null, string type = null)
+        public virtual void SendNotification(string notificationName, object body = null)
         {
             List<Observer> list;
             if (!observers.TryGetValue(notificationName, out list)) return;
-            var notification = new Notification(notificationName, body, type);
+            var notification = new Notification(notificationName, body);
             // A copy, so observers added or removed while this runs do not disturb it.
             foreach (var observer in list.ToArray())
             {

@@ -24,10 +24,7 @@ namespace SimpleSQL
     {
         public DefaultAttribute(object value)
         {
-            Value = value;
         }
-
-        public object Value { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Property)]

@@ -10,18 +10,13 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake = true;
         public float volume = 1f;
         bool m_Playing;
-
-        public bool isPlaying => m_Playing;
 
         public void Play()
         {
             m_Playing = true;
-            string flags = (loop ? "loop" : "") + (mute ? (loop ? ", " : "") + "muted" : "");
-            Console.WriteLine("Play " + ClipName(clip) + (flags.Length > 0 ? " (" + flags + ")" : ""));
+            Console.WriteLine("Play " + ClipName(clip) + (loop ? " (loop)" : ""));
         }
 
         /// <summary>Prints only when something was playing.</summary>
@@ -34,15 +29,10 @@ namespace UnityEngine
 
         public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
         {
-            Console.WriteLine("PlayOneShot " + ClipName(clip) + (mute ? " (muted)" : ""));
+            Console.WriteLine("PlayOneShot " + ClipName(clip));
         }
 
         static string ClipName(AudioClip c) { return c != null ? c.name : "(no clip)"; }
-
-        void OnEnable()
-        {
-            if (playOnAwake && clip != null) Play();
-        }
 
         void OnDisable() { Stop(); }
     }

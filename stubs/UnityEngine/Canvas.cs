@@ -16,8 +16,5 @@ namespace UnityEngine.UI
 
     public class ContentSizeFitter : UIBehaviour { }
 
-    public class ScrollRect : UIBehaviour
-    {
-        public RectTransform content;
-    }
+    public class ScrollRect : UIBehaviour { }
 }

@@ -18,8 +18,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) { m_Calls.Add(call); }
 
-        public void RemoveListener(UnityAction call) { m_Calls.Remove(call); }
-
         public override void RemoveAllListeners() { m_Calls.Clear(); }
 
         public void Invoke()
@@ -33,8 +31,6 @@ namespace UnityEngine.Events
         readonly List<UnityAction<T0>> m_Calls = new List<UnityAction<T0>>();
 
         public void AddListener(UnityAction<T0> call) { m_Calls.Add(call); }
-
-        public void RemoveListener(UnityAction<T0> call) { m_Calls.Remove(call); }
 
         public override void RemoveAllListeners() { m_Calls.Clear(); }
 

@@ -251,8 +251,8 @@ namespace UnityEngine
             throw new MissingMemberException("no public field or settable property");
         }
 
-        /// <summary>Text to a value of the member's type: numbers, bools, enums by name, lists split on
-        /// commas, vectors "x, y, z", "@Root/Child" references, asset placeholders by name.</summary>
+        /// <summary>Text to a value of the member's type: numbers, bools, lists split on commas,
+        /// "@Root/Child" references, asset placeholders by name.</summary>
         static object Convert(string raw, Type t, List<GameObject> roots)
         {
             if (t == typeof(string)) return raw;
@@ -261,17 +261,7 @@ namespace UnityEngine
                 string v = raw.ToLowerInvariant();
                 return v == "true" || v == "on" || v == "1";
             }
-            if (t.IsEnum) return Enum.Parse(t, raw, true);
             if (t.IsPrimitive) return System.Convert.ChangeType(raw, t, CultureInfo.InvariantCulture);
-            if (t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Color) || t == typeof(Quaternion))
-            {
-                float[] n = raw.Split(',').Select(x => float.Parse(x.Trim(), CultureInfo.InvariantCulture)).ToArray();
-                float N(int i, float d) { return i < n.Length ? n[i] : d; }
-                if (t == typeof(Vector2)) return new Vector2(N(0, 0), N(1, 0));
-                if (t == typeof(Vector3)) return new Vector3(N(0, 0), N(1, 0), N(2, 0));
-                if (t == typeof(Color)) return new Color(N(0, 0), N(1, 0), N(2, 0), N(3, 1));
-                return Quaternion.Euler(N(0, 0), N(1, 0), N(2, 0));
-            }
             if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
                 Type element = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];

@@ -8,11 +8,10 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    /// <summary>Prints each message on a line: Log as is, warnings and errors with a prefix.</summary>
+    /// <summary>Prints each message on a line: Log as is, errors with a prefix.</summary>
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(Text(message)); }
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + Text(message)); }
         public static void LogError(object message) { Console.WriteLine("Error: " + Text(message)); }
 
         /// <summary>"Exception: Type: message" and the first lines of the stack.</summary>
@@ -37,8 +36,6 @@ namespace UnityEngine
             get { return s_PersistentDataPath ?? Path.Combine(Path.GetTempPath(), identifier); }
             set { s_PersistentDataPath = value; }
         }
-
-        public static string dataPath => Path.Combine(AppContext.BaseDirectory, "Assets");
 
         /// <summary>Unity's default for a project whose identifier was never set.</summary>
         public static string identifier => "com.Company.ProductName";
@@ -115,7 +112,6 @@ namespace UnityEngine
         public Vector2 mainTextureOffset { get; set; }
 
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
-        public float GetFloat(string name) { return m_Floats.TryGetValue(name, out float v) ? v : 0f; }
     }
 
     public sealed class Light : Behaviour

@@ -19,8 +19,6 @@ namespace UnityEngine
             set { m_Name = value; }
         }
 
-        public int GetInstanceID() { return m_InstanceId; }
-
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
 
         // A destroyed object compares equal to null, as in Unity.

@@ -33,16 +33,11 @@ namespace UnityEngine
         }
     }
 
-    public sealed class BoxCollider : Collider
-    {
-        public Vector3 center;
-        public Vector3 size = Vector3.one;
-    }
+    public sealed class BoxCollider : Collider { }
 
     public struct WheelHit
     {
         public Collider collider;
-        public Vector3 point;
     }
 
     public sealed class WheelCollider : Collider
@@ -64,7 +59,6 @@ namespace UnityEngine
                 {
                     if (c is WheelCollider || !c.enabled) continue;
                     hit.collider = c;
-                    hit.point = transform.position;
                     return true;
                 }
             }
@@ -78,16 +72,13 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>What OnCollisionEnter receives: the other object's collider and its parts.</summary>
+    /// <summary>What OnCollisionEnter receives: the other object.</summary>
     public class Collision
     {
         readonly Collider m_Collider;
 
         public Collision(Collider other) { m_Collider = other; }
 
-        public Collider collider => m_Collider;
         public GameObject gameObject => m_Collider != null ? m_Collider.gameObject : null;
-        public Transform transform => m_Collider != null ? m_Collider.transform : null;
-        public Rigidbody rigidbody => m_Collider != null ? m_Collider.attachedRigidbody : null;
     }
 }

@@ -11,6 +11,7 @@ namespace UnityEngine.SceneManagement
     internal sealed class SceneData
     {
         internal string m_Name;
+        /// <summary>Scenes are numbered in the order they are first loaded (WelcomeScene is 0).</summary>
         internal int m_BuildIndex;
         internal bool m_Loaded;
     }
@@ -22,9 +23,6 @@ namespace UnityEngine.SceneManagement
         internal Scene(SceneData data) { m_Data = data; }
 
         public string name => m_Data?.m_Name;
-
-        /// <summary>Scenes are numbered in the order they are first loaded (WelcomeScene is 0).</summary>
-        public int buildIndex => m_Data != null ? m_Data.m_BuildIndex : -1;
 
         public bool isLoaded => m_Data != null && m_Data.m_Loaded;
 

@@ -44,7 +44,6 @@ namespace UnityEngine
 
         public Vector3 eulerAngles => rotation.eulerAngles;
 
-        public Vector3 forward => rotation * Vector3.forward;
 
         public Vector3 TransformPoint(Vector3 p)
         {

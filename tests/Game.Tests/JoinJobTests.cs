@@ -121,7 +121,7 @@ public class JoinJobTests
             object body = int.TryParse(words[2], out int id) ? id : (object)words[2];
             object facade = game.GetType("ApplicationFacade")
                 .GetProperty("Instance", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly).GetValue(null);
-            facade.GetType().GetMethod("SendNotification").Invoke(facade, new[] { words[1], body, null });
+            facade.GetType().GetMethod("SendNotification").Invoke(facade, new[] { words[1], body });
             return "wait 0.1";
         }
     }

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets.Frame.UIPool
 {
     /// <summary>
-    /// UI对象池: objects are made from Resources "UI/" + name. Unspawn puts one back for reuse,
+    /// A pool of UI objects, made from Resources "UI/" + name. Unspawn puts one back for reuse,
     /// DelObj destroys it.
     /// </summary>
     public class UIPool : Singleton<UIPool>
