@@ -26,7 +26,8 @@ public class JoinJobTests
     [Fact]
     public void ThreeBarrierHitsOpenTheCrashViewWhoseReviveRewindsAndSkipLoses()
     {
-        string output = HostRun.Run(StartLevel1 + "move 5 0 0\nwait 1\nmove 9 0 0\nwait 1\nhit Barrier\nhit Barrier\nscreen\nhit Barrier\nwait 1\nscreen\n"
+        string output = HostRun.Run(StartLevel1 + "move 5 0 0\nwait 1\nmove 9 0 0\nwait 1\n"
+            + "hit Barrier\nhit Barrier\nscreen\nhit Barrier\nwait 1\nscreen\n"
             + "click btnRevive\nscreen\nclick btnPre\nscreen\nset sldTime 3\nclick btnNext\nscreen\ninspect TITANIUM\n"
             + "click btnPlay\nwait 1.1\nscreen\ninspect TITANIUM\n" + ThreeHits + "wait 1\nscreen\nclick btnRevive\nscreen\nclick btnEnd\nscreen\n"
             + "click btnRestart\nwait 1\n" + ThreeHits + "click btnSkip\nscreen\nquit\n");
