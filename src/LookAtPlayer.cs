@@ -14,6 +14,8 @@ public class LookAtPlayer : MonoBehaviour
             if(Player != null)
              TargetPoint = GameObject.FindWithTag("Player").transform.root;
         }
+        // Nothing turns until a target is found.
+        if (TargetPoint == null) return;
 
         transform.LookAt(TargetPoint);
         // LookAt turns the forward axis toward the target, and the 180° turn makes the back face

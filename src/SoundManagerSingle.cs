@@ -77,4 +77,9 @@ public class SoundManagerSingle : SingletonMono<SoundManagerSingle>
     {
         musicSource.Stop();
     }
+
+    public void StopAudio()
+    {
+        audioSource.Stop();
+    }
 }

@@ -20,7 +20,7 @@ public class Stop_Sound_Command : MonoCommand
         }
         else if (arg.StopAudio == true)
         {
-            SingletonMono<SoundManagerSingle>.Instance.StopMusic();
+            SingletonMono<SoundManagerSingle>.Instance.StopAudio();
         }
     }
 }

@@ -87,9 +87,12 @@ public abstract partial class ViewMono : ViewBaseMono {
         Transform[] comps = transform.GetComponentsInChildren<Transform>(true);
         foreach (var item in comps) {
             if (item.name.StartsWith("obj")) {
-                // Unlike the other scans, this one has no duplicate check. Two "obj" objects with
-                // the same name make Add throw, which stops the remaining Init steps.
-                ObjectDict.Add(item.name, item);
+                // On a duplicate name, the first object found in hierarchy order keeps the key.
+                if (ObjectDict.ContainsKey(item.name)) {
+                    Debug.LogError("Object Same Name:" + item.name);
+                } else {
+                    ObjectDict.Add(item.name, item);
+                }
             }
         }
     }

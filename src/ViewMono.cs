@@ -307,8 +307,8 @@ public abstract partial class ViewMono : ViewBaseMono
     protected virtual void UpdateSlider(string sliderName, System.Object sliderVal, float bili = 1)
     {
         Slider slider = GetSliderScript(sliderName);
-        // The value must be a boxed float. A boxed int or double throws InvalidCastException.
-        slider.value = ((float)sliderVal) / bili;
+        // Any boxed number is converted to float.
+        slider.value = Convert.ToSingle(sliderVal) / bili;
     }
     #endregion 更新UI组件值
     #region 根据名字获取UI组件
@@ -410,8 +410,12 @@ public abstract partial class ViewMono : ViewBaseMono
     }
     public void AddEventTriggers(Func<bool> CallBackBoolIsDo, EventTrigger.Entry entry, EventTrigger trigger)
     {
-        CallBackBoolIsDo = () => { return true; };
-        trigger.triggers.Add(entry);
+        // Without a condition the entry is always added.
+        CallBackBoolIsDo = CallBackBoolIsDo ?? (() => { return true; });
+        if (CallBackBoolIsDo())
+        {
+            trigger.triggers.Add(entry);
+        }
     }
     public void AddEventTriggers(EventTrigger.Entry entry, EventTrigger trigger)
     {

@@ -139,7 +139,7 @@ public class LevelJobTests
         string o = Play("screen\nclick btnPause\nwait 2\nscreen\nset GamePauseView(Clone)/togMusic off\nclick togSteering\n"
             + "click GamePauseView(Clone)/btnClose\nwait 1.5\nscreen\nclick btnPause\nclick btnRestart\nwait 3\nclick btnPause\nscreen\n"
             + "click btnSetting\nset drpController 1\nset sldArrow 0.9\nclick ControllerSettingView/btnClose\n"
-            + "click btnSound\nset togAudio off\nset sldAudio 0.75\nset sldMusic 0.3\nclick SoundSettingView/btnClose\n"
+            + "click btnSound\nset togAudio off\nset sldAudio 0.75\nset sldMusic 0.85\nclick SoundSettingView/btnClose\n"
             + "click btnResume\nwait 1\nscreen\nclick btnPause\nclick btnRestart\nwait 3\nclick btnPause\nclick btnSetting\nclick btnSound\nscreen\n"
             + "click btnExit\nwait 1\nscreen\nwait 31\nscreen\n");
         string[] s = HostRun.Screens(o);
@@ -158,10 +158,10 @@ public class LevelJobTests
         Assert.DoesNotContain("imgSteeringWheel", s[4]);
         Assert.Contains("TimeCount:27", s[4]);
         Assert.DoesNotContain("PlayOneShot", HostRun.After(o, "click SoundSettingView/btnClose"));
-        // After another Restart: the settings shown again; the effect volume's 0.05 change ignored.
+        // After another Restart: the settings shown again, the volumes' small steps among them.
         Assert.Contains("toggle togTilt: on x", s[5]);
         Assert.Contains("dropdown drpController: GravityResponse\n  slider sldArrow: 0.9", s[5]);
-        Assert.Contains("toggle togAudio: off\n  slider sldAudio: 0.8\n  toggle togMusic: off\n  slider sldMusic: 0.3", s[5]);
+        Assert.Contains("toggle togAudio: off\n  slider sldAudio: 0.75\n  toggle togMusic: off\n  slider sldMusic: 0.85", s[5]);
         // Exit: the menu on car choice, its music kept off.
         Assert.Contains("SelectCarView(Clone):\n  text txtPlayerCoin: 50", s[6]);
         Assert.DoesNotContain("Play MenuBGM", HostRun.After(o, "click btnExit"));

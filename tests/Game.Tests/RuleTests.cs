@@ -3,11 +3,13 @@ using System.IO;
 using System.Linq;
 using Assets.Game.Scripts.Model.Proxy;
 using Assets.Game.Scripts.Model.VO;
+using Assets.Game.Scripts.View.Components.LevelScene;
 using Assets.GameDir.Scripts.Model.VO;
 using PureMVC.Interfaces;
 using PureMVC.Patterns;
 using SimpleSQL;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
@@ -113,7 +115,7 @@ public class RuleTests : IClassFixture<RuleWorld>
     }
 
     [Fact]
-    public void SoundWritesOnlyVolumeStepsAboveOneTenthAndNothingForAnUnchangedState()
+    public void SoundWritesEveryVolumeStepAndNothingForAnUnchangedValue()
     {
         var sound = new SoundProxy();
         var row = sound.FirstOrDefault();
@@ -123,18 +125,29 @@ public class RuleTests : IClassFixture<RuleWorld>
         SoundManagerSingle.Instance.AudioVolume = SoundManagerSingle.Instance.MusicVolume = .8f;
         SoundManagerSingle.Instance.AudioState = false;
 
-        sound.AudioVolume = .89f;
+        sound.AudioVolume = .8f;
+        sound.MusicVolume = .8f;
         sound.AudioState = true;
-        Assert.Equal(.8f, sound.FirstOrDefault().AudioVolume);
         Assert.Equal(.8f, SoundManagerSingle.Instance.AudioVolume);
         Assert.False(SoundManagerSingle.Instance.AudioState);
         Assert.Empty(world.Sent);
 
-        sound.MusicVolume = .65f;
-        Assert.Equal(.65f, sound.FirstOrDefault().MusicVolume);
-        Assert.Equal(.65f, SoundManagerSingle.Instance.MusicVolume);
+        sound.MusicVolume = .75f;
+        Assert.Equal(.75f, sound.FirstOrDefault().MusicVolume);
+        Assert.Equal(.75f, SoundManagerSingle.Instance.MusicVolume);
         var sent = Assert.Single(world.Sent);
         Assert.Equal("Response_ChangeMusicVal", sent.Name);
-        Assert.Equal(.65f, sent.Body);
+        Assert.Equal(.75f, sent.Body);
+    }
+
+    [Fact]
+    public void AViewWithTwoObjectsOfOneNameStillBindsItsSlider()
+    {
+        var root = new GameObject("GameTimeBackView");
+        foreach (string name in new[] { "objPanel", "objPanel", "sldTime" })
+            new GameObject(name).transform.SetParent(root.transform, false);
+        Slider slider = root.transform.Find("sldTime").gameObject.AddComponent<Slider>();
+        root.AddComponent<GameTimeBackView>().InitTimeLogState(0, 5);
+        Assert.Equal(5, slider.value);
     }
 }

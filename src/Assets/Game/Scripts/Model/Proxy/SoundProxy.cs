@@ -41,9 +41,8 @@ namespace Assets.Game.Scripts.Model.Proxy
             set
             {
                 var db = FirstOrDefault();
-                // Changes of 0.1 or less are dropped. Moving from 0.8 to 0.85 leaves both the row
-                // and the sound manager at 0.8.
-                if (Math.Abs(value - db.AudioVolume) > 0.1f)
+                // Unchanged values cause no write and no notification.
+                if (value != db.AudioVolume)
                 {
                     db.AudioVolume = value;
                     SoundManagerSingle.Instance.AudioVolume = db.AudioVolume;
@@ -63,8 +62,8 @@ namespace Assets.Game.Scripts.Model.Proxy
             set
             {
                 var db = FirstOrDefault();
-                // Same 0.1 threshold as AudioVolume.
-                if (Math.Abs(value - db.MusicVolume) > 0.1f)
+                // Unchanged values cause no write and no notification.
+                if (value != db.MusicVolume)
                 {
                     db.MusicVolume = value;
                     SoundManagerSingle.Instance.MusicVolume = db.MusicVolume;

@@ -9,8 +9,8 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene {
 	public class GameTimeBackViewMediator : MediatorMono<GameTimeBackView> {
 		public const string NAME = "GameTimeBack";
 		/// <summary>
-		/// The first slider change, which comes from setting up its range, is ignored so no point
-		/// is selected without a player action.
+		/// The slider change that comes from setting up its range, each time the view's data
+		/// arrives, is ignored so no point is selected without a player action.
 		/// </summary>
 		private bool FirstSliderTimeChange = true;
 
@@ -71,7 +71,9 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene {
 		/// The slider range is set from the lowest and highest saved points.
 		/// </summary>
 		private void Response_GameTimeBackView_Data (GameTimeBackView_Data gameTimeBackViewData) {
+			FirstSliderTimeChange = true;
 			View.InitTimeLogState (gameTimeBackViewData.MinLogPoint, gameTimeBackViewData.MaxLogPoint);
+			FirstSliderTimeChange = false;
 		}
 	}
 
