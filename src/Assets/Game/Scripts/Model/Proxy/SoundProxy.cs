@@ -1,4 +1,3 @@
-using System;
 using Assets.Game.Scripts.Model.VO;
 using Assets.Game.Scripts.Unity;
 
