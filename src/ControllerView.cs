@@ -112,8 +112,8 @@ public class ControllerView : ViewMono
         leftArrow.InitEvent(InputOperaEnum.Left, OnClickAction);
         var rightArrow = GetButton("btnRightArrow").gameObject.GetOrCreateComponent<ButtonDownUP>();
         rightArrow.InitEvent(InputOperaEnum.Right, OnClickAction);
-        var breakBtn = GetButton("btnBrake").gameObject.GetOrCreateComponent<ButtonDownUP>();
-        breakBtn.InitEvent(InputOperaEnum.Break, OnClickAction);
+        var brakeBtn = GetButton("btnBrake").gameObject.GetOrCreateComponent<ButtonDownUP>();
+        brakeBtn.InitEvent(InputOperaEnum.Break, OnClickAction);
         var throttleBtn = GetButton("btnThrottle").gameObject.GetOrCreateComponent<ButtonDownUP>();
         throttleBtn.InitEvent(InputOperaEnum.Throttle, OnClickAction);
         var handBrake = GetButton("btnHandBrake").gameObject.GetOrCreateComponent<ButtonDownUP>();

@@ -11,14 +11,14 @@ public class Request_InitPureMVC_Command : MonoCommand, ICommand
     /// <summary>
     /// Holds every type in the executing assembly, scanned once per run.
     /// </summary>
-    private Type[] TotalTypeArraw;
+    private Type[] TotalTypeArray;
 
     public override void Execute(INotification notification)
     {
         base.Execute(notification);
         // Unregisters itself before scanning, so this command runs once per facade.
         Facade.RemoveCommand(NAME);
-        TotalTypeArraw = Assembly.GetExecutingAssembly().GetTypes();
+        TotalTypeArray = Assembly.GetExecutingAssembly().GetTypes();
         InitCommand();
         InitProxy();
     }
@@ -31,7 +31,7 @@ public class Request_InitPureMVC_Command : MonoCommand, ICommand
     {
         var simple = typeof(SimpleCommand);
         var macro = typeof(MacroCommand);
-        TotalTypeArraw.ToList().ForEach(m =>
+        TotalTypeArray.ToList().ForEach(m =>
         {
             if (m.IsClass && !m.IsAbstract)
                 if (m.IsSubclassOf(simple) || m.IsSubclassOf(macro))
@@ -56,7 +56,7 @@ public class Request_InitPureMVC_Command : MonoCommand, ICommand
         var proxy = typeof(ProxyMono<>);
         var oldProxy = typeof(OldProxyMono<>);
         
-        TotalTypeArraw.ToList().ForEach(m =>
+        TotalTypeArray.ToList().ForEach(m =>
         {
             if (m.BaseType != null && m.BaseType.IsGenericType &&
                 (m.BaseType.GetGenericTypeDefinition() == proxy ||m.BaseType.GetGenericTypeDefinition() == oldProxy))
@@ -75,7 +75,7 @@ public class Request_InitPureMVC_Command : MonoCommand, ICommand
         var mediatorBase = typeof(MediatorBaseMono<>);
         var mediatorAdv = typeof(MediatorMono<>);
 
-        TotalTypeArraw.ToList().ForEach(m =>
+        TotalTypeArray.ToList().ForEach(m =>
         {
             if (!m.IsAbstract && m.BaseType != null && m.BaseType.IsGenericType)
                 if (m.BaseType.GetGenericTypeDefinition() == mediatorAdv ||

@@ -31,7 +31,7 @@ public class Request_NextCar_Command :MonoCommand
             return;
         }
 
-        CarDB nextMotorDb = carProxy.GetCarDbByIndex(currIndex);
-        SendNotification("Request_SelectCar", nextMotorDb.ID);
+        CarDB nextCarDb = carProxy.GetCarDbByIndex(currIndex);
+        SendNotification("Request_SelectCar", nextCarDb.ID);
     }
 }

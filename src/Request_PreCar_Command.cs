@@ -29,7 +29,7 @@ public class Request_PreCar_Command : MonoCommand
             return;
         }
 
-        CarDB preMotorDb = carProxy.GetCarDbByIndex(currIndex);
-        SendNotification("Request_SelectCar", preMotorDb.ID);
+        CarDB preCarDb = carProxy.GetCarDbByIndex(currIndex);
+        SendNotification("Request_SelectCar", preCarDb.ID);
     }
 }

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// object.
 /// </summary>
 public class SelectCarView : ViewMono {
-    public CarSpawnerManager motorManager;
+    public CarSpawnerManager carSpawnerManager;
 
     protected override string AnimType {
         get { return "FromUp"; }
@@ -49,7 +49,7 @@ public class SelectCarView : ViewMono {
 
     protected override void InitViewAwake() {
         base.InitViewAwake();
-        motorManager = GetObjScript<CarSpawnerManager>();
+        carSpawnerManager = GetObjScript<CarSpawnerManager>();
     }
 
     /// <summary>
@@ -58,10 +58,10 @@ public class SelectCarView : ViewMono {
     /// </summary>
     public override void HideView() {
         base.HideView();
-        motorManager.DestroyCar();
+        carSpawnerManager.DestroyCar();
     }
 
     public void ShowCar(CarDB carDB) {
-        motorManager.ShowCar(carDB);
+        carSpawnerManager.ShowCar(carDB);
     }
 }

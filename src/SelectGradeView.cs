@@ -11,7 +11,7 @@ using UnityEngine.UI;
 public class SelectGradeView : ViewMono {
     private readonly List<UIGrade> GradeScripts = new List<UIGrade>();
     public Action<int> OnClickAction;
-    private Transform ParentPosMode;
+    private Transform ParentPosGrade;
 
     protected override string AnimType {
         get { return "FromUp"; }
@@ -19,22 +19,22 @@ public class SelectGradeView : ViewMono {
 
     protected override void InitViewAwake() {
         base.InitViewAwake();
-        ParentPosMode = transform.Find("Scroll View/Viewport/Content");
+        ParentPosGrade = transform.Find("Scroll View/Viewport/Content");
     }
 
     /// <summary>
     /// Clears first so repeated calls replace the list rather than adding to it; an empty list
     /// leaves the panel empty.
     /// </summary>
-    public void UpdateGradeList(List<GradeTypeDB> modeVos) {
-        ClearModeList();
-        for (var i = 0; i < modeVos.Count; i++) {
+    public void UpdateGradeList(List<GradeTypeDB> gradeVos) {
+        ClearGradeList();
+        for (var i = 0; i < gradeVos.Count; i++) {
             var item = Singleton<UIPool>.Instance.Spawn("UIGrade");
-            item.transform.SetParent(ParentPosMode, false);
+            item.transform.SetParent(ParentPosGrade, false);
             var script = item.GetOrCreateComponent<UIGrade>();
             // The handler is read when clicked, so OnClickAction can be set after the list is
             // built, and a null handler ignores the click.
-            script.UpdateInfo(modeVos[i], arg => {
+            script.UpdateInfo(gradeVos[i], arg => {
                 if (OnClickAction != null) {
                     OnClickAction(arg);
                 }
@@ -47,7 +47,7 @@ public class SelectGradeView : ViewMono {
     /// Entries go back to the pool instead of being destroyed, so the same objects are reused by
     /// the next update.
     /// </summary>
-    private void ClearModeList() {
+    private void ClearGradeList() {
         GradeScripts.ForEach(m => { Singleton<UIPool>.Instance.Unspawn(m.gameObject); });
         GradeScripts.Clear();
     }

@@ -25,11 +25,11 @@ public class SelectGradeViewMediator : MediatorMono<SelectGradeView>
         View.OnClickAction = OnGradeClickAction;
     }
 
-    private void OnGradeClickAction(int ModeId)
+    private void OnGradeClickAction(int GradeId)
     {
         // UIGrade calls back for locked grades too, so the receiver gets IDs of grades not yet
         // owned.
-        SendNotification("Request_SelectGrade", ModeId);
+        SendNotification("Request_SelectGrade", GradeId);
     }
 
     public override void ShowView()

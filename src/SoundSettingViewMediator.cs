@@ -32,12 +32,12 @@ public class SoundSettingViewMediator : MediatorMono<SoundSettingView>
         switch (notification.Name)
         {
             case "Response_SoundSettingView_Data":
-                Response_MusicSettingView_Data(notification.Body as SoundSettingView_Data);
+                Response_SoundSettingView_Data(notification.Body as SoundSettingView_Data);
                 break;
         }
     }
 
-    void Response_MusicSettingView_Data(SoundSettingView_Data soundSettingViewData)
+    void Response_SoundSettingView_Data(SoundSettingView_Data soundSettingViewData)
     {
         // If the view sets toggle or slider values through their normal setters, Unity raises
         // onValueChanged, and the handlers below send the same values back as change requests.

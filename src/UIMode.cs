@@ -24,9 +24,9 @@ public class UIMode : ViewMono, IPointerClickHandler
         }
 
         // If no sprite is found at the Resources path, the current image is kept.
-        Sprite gradeSprite = Resources.Load<Sprite>(data.Image);
-        if (gradeSprite)
-            UpdateImage("imgMode", gradeSprite);
+        Sprite modeSprite = Resources.Load<Sprite>(data.Image);
+        if (modeSprite)
+            UpdateImage("imgMode", modeSprite);
     }
 
     private void SetLockState(bool flag)

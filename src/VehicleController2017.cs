@@ -42,7 +42,7 @@ public class VehicleController2017 : MonoBehaviour
     private float throttleInput;
     public float GearShiftDelay = 0.14f;
 
-    public float xxx, yyy;
+    public float rearMotorTorque, rearBrakeTorque;
 
     private void Start()
     {
@@ -57,8 +57,8 @@ public class VehicleController2017 : MonoBehaviour
 
     private void Update()
     {
-        xxx = Wheel_Colliders[3].motorTorque;
-        yyy = Wheel_Colliders[3].brakeTorque;
+        rearMotorTorque = Wheel_Colliders[3].motorTorque;
+        rearBrakeTorque = Wheel_Colliders[3].brakeTorque;
         VehicleEngine(); //The main engine of the car
         // Converts metres per second to miles per hour, so maxSpeed, nextGearSpeed and the 3
         // threshold are in mph: 10 m/s gives about 22.4 mph.

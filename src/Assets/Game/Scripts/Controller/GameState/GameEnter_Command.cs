@@ -16,9 +16,9 @@ namespace Assets.Game.Scripts.Controller.GameState
             // Unfreezes time, because WaitForSeconds in the coroutines below uses scaled time.
             Time.timeScale = 1;
             SendNotification("LoadScene", new SceneArg("LevelScene", UnityEngine.SceneManagement.LoadSceneMode.Single));
-            var cp = GetProxy<LevelProxy>();
+            var levelProxy = GetProxy<LevelProxy>();
             // Level state is reset before the failure-watch coroutines start reading it.
-            cp.InitGameState();
+            levelProxy.InitGameState();
             StartTask();
         }
 
@@ -53,13 +53,13 @@ namespace Assets.Game.Scripts.Controller.GameState
 
         private void StartTask()
         {
-            var cp = GetProxy<LevelProxy>();
+            var levelProxy = GetProxy<LevelProxy>();
             // The coroutines run on the GameStart singleton so they outlive the scene load; the
             // watchers end after sending GameOver, and GameOver stops the rewind log with them.
-            SingletonMono<GameStart>.Instance.StartCoroutine(ParkingHand(cp));
-            SingletonMono<GameStart>.Instance.StartCoroutine(WheelRoadHand(cp));
-            SingletonMono<GameStart>.Instance.StartCoroutine(CarWaterHand(cp));
-            SingletonMono<GameStart>.Instance.StartCoroutine(TimeCountHand(cp));
+            SingletonMono<GameStart>.Instance.StartCoroutine(ParkingHand(levelProxy));
+            SingletonMono<GameStart>.Instance.StartCoroutine(WheelRoadHand(levelProxy));
+            SingletonMono<GameStart>.Instance.StartCoroutine(CarWaterHand(levelProxy));
+            SingletonMono<GameStart>.Instance.StartCoroutine(TimeCountHand(levelProxy));
             SingletonMono<GameStart>.Instance.StartCoroutine(TimeBackLog());
         }
 

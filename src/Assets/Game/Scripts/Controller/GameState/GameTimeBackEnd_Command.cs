@@ -30,7 +30,7 @@ namespace Assets.Game.Scripts.Controller.GameState
             {
                 // Time stays frozen because GameOver follows at once.
                 Time.timeScale = 0;
-                levelProxy.CleTimeBack();
+                levelProxy.ClearTimeBack();
 
                 SendNotification("GameOver", false);
             }

@@ -60,7 +60,7 @@ namespace Assets.Game.Scripts.Model.Proxy
             TimeBackList.Add(new TransformStruct(transform));
         }
 
-        public void CleTimeBack()
+        public void ClearTimeBack()
         {
             TimeBackList.Clear();
         }

@@ -64,7 +64,7 @@ namespace Assets.Game.Scripts.Model.Proxy
             if (model == null) return null;
             if (model.Instance == null)
             {
-                var mediator = Activator.CreateInstance(model.MediaValue) as IMediator;
+                var mediator = Activator.CreateInstance(model.MediatorType) as IMediator;
                 model.Instance = mediator as IMediatorMono;
                 Facade.RegisterMediator(mediator);
             }
@@ -124,7 +124,7 @@ namespace Assets.Game.Scripts.Model.Proxy
                         var key = m.GetField("NAME").GetValue(null).ToString();
                         var model = new MediatorVO()
                         {
-                            MediaValue = m,
+                            MediatorType = m,
                             MediatorKey = key
                         };
                         AddItem(model);

@@ -25,7 +25,7 @@ namespace Assets.Game.Scripts.Model.VO
         /// <summary>
         /// MediatorKey关键字所对应的Mediator类型
         /// </summary>
-        public Type MediaValue { get; set; }
+        public Type MediatorType { get; set; }
 
         /// <summary>
         /// 是否显示
