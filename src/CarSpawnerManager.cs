@@ -51,7 +51,7 @@ public class CarSpawnerManager : MonoBehaviour
         // spawned car is not parented.
         CarPos = startPoint;
         var prefab = Resources.Load(data.Prefab) as GameObject;
-        CurrCarObj = Instantiate(prefab, CarPos.position, CarPos.rotation) as GameObject;
+        CurrCarObj = Instantiate(prefab, CarPos.position, CarPos.rotation);
         return CurrCarObj;
     }
 }

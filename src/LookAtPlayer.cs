@@ -10,9 +10,9 @@ public class LookAtPlayer : MonoBehaviour
         // is found.
         if (TargetPoint == null)
         {
-            var Player = GameObject.FindWithTag("Player");
-            if(Player != null)
-             TargetPoint = GameObject.FindWithTag("Player").transform.root;
+            var player = GameObject.FindWithTag("Player");
+            if(player != null)
+             TargetPoint = player.transform.root;
         }
         // Nothing turns until a target is found.
         if (TargetPoint == null) return;

@@ -18,7 +18,7 @@ public class Play_Sound_Command : MonoCommand
             return;
         }
         
-        if (arg.IsBackGround==true)
+        if (arg.IsBackGround)
         {
             SingletonMono<SoundManagerSingle>.Instance.PlayBg(arg.Sound);
         }

@@ -13,10 +13,7 @@ public class Request_StateView_Data_Command : MonoCommand
     {
         base.Execute(notification);
 
-        UserProxy userProxy = GetProxy<UserProxy>();
         LevelProxy levelProxy = GetProxy<LevelProxy>();
-        // Read here but never passed on to the screen data.
-        int currMode = userProxy.CurrUserSelModeTypeID;
         StateView_Data stateData = new StateView_Data
         {
             CanCrashCount = levelProxy.CanCollisionNum,

@@ -14,11 +14,11 @@ public class Stop_Sound_Command : MonoCommand
             return;
         }
         
-        if (arg.StopMusic == true)
+        if (arg.StopMusic)
         {
             SingletonMono<SoundManagerSingle>.Instance.StopMusic();
         }
-        else if (arg.StopAudio == true)
+        else if (arg.StopAudio)
         {
             SingletonMono<SoundManagerSingle>.Instance.StopAudio();
         }

@@ -102,8 +102,7 @@ public abstract partial class ViewMono : ViewBaseMono {
     /// </summary>
     protected virtual Transform GetObject(string key) {
         if (ObjectDict.ContainsKey(key)) {
-            Transform item = ObjectDict[key];
-            return item;
+            return ObjectDict[key];
         }
         return null;
     }
@@ -190,8 +189,7 @@ public abstract partial class ViewMono : ViewBaseMono {
 
     protected virtual Button GetButton(string key) {
         if (ButtonDict.ContainsKey(key)) {
-            Button item = ButtonDict[key];
-            return item;
+            return ButtonDict[key];
         }
         return null;
     }
@@ -235,8 +233,7 @@ public abstract partial class ViewMono : ViewBaseMono {
 
     protected virtual Image GetImg(string key) {
         if (ImageDict.ContainsKey(key)) {
-            Image item = ImageDict[key];
-            return item;
+            return ImageDict[key];
         }
         return null;
     }
@@ -245,8 +242,7 @@ public abstract partial class ViewMono : ViewBaseMono {
 
     protected virtual Text GetTxt(string key) {
         if (TextDict.ContainsKey(key)) {
-            Text item = TextDict[key];
-            return item;
+            return TextDict[key];
         }
         return null;
     }

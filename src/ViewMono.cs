@@ -321,8 +321,7 @@ public abstract partial class ViewMono : ViewBaseMono
     public new Transform FindChildTransform(string oldTransFormName, bool isShowName = false)
     {
         // Searches under ShowObj, which subclasses may point below the root.
-        Transform temp = GameObjectUtil.DeepFindChildTransformByName(ShowObj, oldTransFormName);
-        return temp;
+        return GameObjectUtil.DeepFindChildTransformByName(ShowObj, oldTransFormName);
     }
 
 
@@ -390,9 +389,8 @@ public abstract partial class ViewMono : ViewBaseMono
 
 
     #region UI组件的自定义事件
-    public void AddEventTriggers(EventTrigger evTrggers, EventTriggerType triggerType, UnityAction<BaseEventData> callback)
+    public void AddEventTriggers(EventTrigger trigger, EventTriggerType triggerType, UnityAction<BaseEventData> callback)
     {
-        EventTrigger trigger = evTrggers;
         EventTrigger.Entry entry = new EventTrigger.Entry();
         entry.eventID = triggerType;//绑定触发类型
         entry.callback.AddListener(callback);//绑定事件

@@ -17,7 +17,6 @@ namespace Assets.Game.Scripts.Controller.GameState
             var p = GetProxy<LevelProxy>();
             var lastLevelID = up.CurrUserSelLevelID;
             // Assumes the next level's ID is exactly one greater than the current one's.
-            var lastLevelDB = p.SingleOrDefault(m => m.ID == lastLevelID);
             var newLevelDB = p.SingleOrDefault(m => m.ID == lastLevelID + 1);
 
             // Throws when there is no next level, as on the last level, because newLevelDB is

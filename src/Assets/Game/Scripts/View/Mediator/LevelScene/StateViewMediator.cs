@@ -73,7 +73,7 @@ namespace Assets.Game.Scripts.View.Mediator.LevelScene
         private void Response_StateView_Data(StateView_Data stateViewData)
         {
             View.TimeCountShowState = true;
-            View.CrashCountShowState = !true;
+            View.CrashCountShowState = false;
         }
     }
 }
