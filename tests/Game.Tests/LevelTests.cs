@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>
 /// The jobs of a level, each driven through the host as a player reaches it from the level choice.
 /// </summary>
-public class LevelJobTests
+public class LevelTests
 {
     const string Enter = "click btnPlay\nclick btnNext\nclick UILevel(Clone)\nwait 3\n";
 

@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>
 /// The menu's jobs, each driven through the host as a player reaches it.
 /// </summary>
-public class MenuJobTests
+public class MenuTests
 {
 
     static string Repeat(string line, int times)

@@ -7,10 +7,10 @@ using SQLite;
 using Xunit;
 
 /// <summary>
-/// Issue 6's joins: barrier crashes and the rewind, the game-pass view, the grade and mode tables.
+/// Barrier crashes and the rewind, the game-pass view, the grade and mode tables.
 /// </summary>
 [Collection("game in this process")]
-public class JoinJobTests
+public class CrashPassAndGradeTests
 {
     const string StartLevel1 = "click btnPlay\nclick btnNext\nclick UILevel(Clone)\nwait 3\n";
     const string ThreeHits = "hit Barrier\nhit Barrier\nhit Barrier\n";
